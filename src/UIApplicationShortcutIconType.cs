@@ -1,0 +1,35 @@
+/// <summary>
+/// The iOS system icons of a shortcut, numbered as UIKit numbers them; None is a shortcut without one.
+/// </summary>
+public enum UIApplicationShortcutIconType {
+    None = -1,
+    Compose,
+    Play,
+    Pause,
+    Add,
+    Location,
+    Search,
+    Share,
+    Prohibit,
+    Contact,
+    Home,
+    MarkLocation,
+    Favorite,
+    Love,
+    Cloud,
+    Invitation,
+    Confirmation,
+    Mail,
+    Message,
+    Date,
+    Time,
+    CapturePhoto,
+    CaptureVideo,
+    Task,
+    TaskCompleted,
+    Alarm,
+    Bookmark,
+    Shuffle,
+    Audio,
+    Update
+}
