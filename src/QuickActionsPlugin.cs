@@ -8,6 +8,8 @@ public class QuickActionsPlugin : MonoBehaviour
     /// </summary>
     static QuickAction shortcut;
 
+    static AndroidJavaClass quickActions = new AndroidJavaClass("com.quickactions.QuickActions");
+
     /// <summary>
     /// Returns the description of the performed shortcut.
     /// </summary>
@@ -17,8 +19,7 @@ public class QuickActionsPlugin : MonoBehaviour
     }
 
     public static QuickActionSupportState GetSupportState() {
-        // Always NoSupport in this build, so callers should skip quick-action setup.
-        return QuickActionSupportState.NoSupport;
+        return quickActions.CallStatic<bool>("isSupported") ? QuickActionSupportState.Supported : QuickActionSupportState.NoSupport;
     }
 
     public static void ClearShortcut() {
@@ -30,16 +31,14 @@ public class QuickActionsPlugin : MonoBehaviour
     /// </summary>
     /// <param name="shortcuts">Shortcuts.</param>
     public static List<DynamicShortcut> SetDynamicShortcuts(List<DynamicShortcut> shortcuts) {
-        // The input list is ignored and nothing reaches the device; the result is always a new
-        // empty list.
-        var result = new List<DynamicShortcut>();
+        var result = DynamicShortcutList.FromJson(quickActions.CallStatic<string>("setDynamicShortcuts",
+            new DynamicShortcutList { shortcuts = shortcuts }.ToJson())).shortcuts;
 
         return result;
     }
 
     public static List<DynamicShortcut> GetDynamicShortcuts() {
-        // Always a new empty list, never null.
-        var result = new List<DynamicShortcut>();
+        var result = DynamicShortcutList.FromJson(quickActions.CallStatic<string>("getDynamicShortcuts")).shortcuts;
 
         return result;
     }
