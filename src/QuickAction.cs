@@ -11,9 +11,8 @@ public class QuickAction
 
     public override string ToString()
     {
-        // Throws NullReferenceException when type is null, because the length is read directly.
         return string.Format(
             "  Type: {0} (length: {1})\n  isAwakeFromBackground: {2}", 
-            type, type.Length, isAwakeFromBackground);
+            type, type?.Length ?? 0, isAwakeFromBackground);
     }
 }

@@ -25,6 +25,13 @@ public class QuickActionsPlugin : MonoBehaviour
     public static void ClearShortcut() {
         shortcut = null;
     }
+
+    /// <summary>
+    /// Records the shortcut that the user picked, sent by the native side as the JSON of a QuickAction.
+    /// </summary>
+    void OnQuickAction(string json) {
+        shortcut = JsonUtility.FromJson<QuickAction>(json);
+    }
     
     /// <summary>
     /// Set the Dynamic shortcuts for a Unity Application's Icon. 

@@ -1,4 +1,7 @@
 // Stands in for the phone and the plugin's Android side, which hold the app icon's dynamic shortcuts.
+using System.Text.Json;
+using UnityEngine;
+
 namespace com.quickactions {
     public static class QuickActions {
         /// <summary>
@@ -19,6 +22,14 @@ namespace com.quickactions {
 
         public static string getDynamicShortcuts() {
             return shortcuts;
+        }
+
+        /// <summary>
+        /// The user picks the shortcut of that type on the icon, with the app in the background or not running.
+        /// </summary>
+        public static void perform(string type, bool fromBackground) {
+            GameObject.Find("QuickActionsPlugin").SendMessage("OnQuickAction",
+                JsonSerializer.Serialize(new { type, isAwakeFromBackground = fromBackground }));
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using com.quickactions;
+using UnityEngine;
 using Xunit;
 
 public class QuickActionsPluginTests {
@@ -23,5 +24,18 @@ public class QuickActionsPluginTests {
         Assert.Equal(expected, new DynamicShortcutList { shortcuts = QuickActionsPlugin.GetDynamicShortcuts() }.ToJson());
         QuickActionsPlugin.SetDynamicShortcuts(new List<DynamicShortcut>());
         Assert.Empty(QuickActionsPlugin.GetDynamicShortcuts());
+    }
+
+    [Fact]
+    public void PerformedShortcutIsRecordedAndCleared() {
+        new GameObject("QuickActionsPlugin").AddComponent<QuickActionsPlugin>();
+
+        QuickActions.perform("Play", true);
+        Assert.Equal(("Play", true), (QuickActionsPlugin.GetShortcut().type, QuickActionsPlugin.GetShortcut().isAwakeFromBackground));
+        QuickActions.perform("Search", false);
+        Assert.Equal(("Search", false), (QuickActionsPlugin.GetShortcut().type, QuickActionsPlugin.GetShortcut().isAwakeFromBackground));
+        QuickActionsPlugin.ClearShortcut();
+        Assert.Null(QuickActionsPlugin.GetShortcut());
+        Assert.Contains("(length: 0)", new QuickAction().ToString());
     }
 }
