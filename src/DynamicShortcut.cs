@@ -151,7 +151,23 @@ public class StringHelpers
         if (s == null || s.Length == 0) {
             return "";
         }
-        return s.Replace("\\", "");
+        StringBuilder sb = new StringBuilder(s.Length);
+        for (int i = 0; i < s.Length; i++) {
+            char c = s[i];
+            if (c == '\\' && i + 1 < s.Length) {
+                c = s[++i];
+                switch (c) {
+                    case 'b': c = '\b'; break;
+                    case 't': c = '\t'; break;
+                    case 'n': c = '\n'; break;
+                    case 'f': c = '\f'; break;
+                    case 'r': c = '\r'; break;
+                    case 'u': c = (char)Convert.ToInt32(s.Substring(i + 1, 4), 16); i += 4; break;
+                }
+            }
+            sb.Append(c);
+        }
+        return sb.ToString();
     }
 }
 
