@@ -82,12 +82,15 @@ public class DynamicShortcut {
                     }
                     break;
                 case 3:  // parsing property value
-                    if (chars[i] == '"' && chars[i-1] != '\\') {
+                    if (chars[i] == '"') {
                         propVal = sb.ToString();
                         sb.Length = 0;
                         parsingState = 0;
                         SetProperty(shortcut, propName, propVal);
                     } else {
+                        if (chars[i] == '\\' && i + 1 < chars.Length) {
+                            sb.Append(chars[i++]);
+                        }
                         sb.Append(chars[i]);
                     }
                     break;
