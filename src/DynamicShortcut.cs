@@ -165,7 +165,6 @@ public class StringHelpers
                     case 'n': c = '\n'; break;
                     case 'f': c = '\f'; break;
                     case 'r': c = '\r'; break;
-                    case 'u': c = (char)Convert.ToInt32(s.Substring(i + 1, 4), 16); i += 4; break;
                 }
             }
             sb.Append(c);
