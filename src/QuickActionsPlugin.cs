@@ -38,15 +38,11 @@ public class QuickActionsPlugin : MonoBehaviour
     /// </summary>
     /// <param name="shortcuts">Shortcuts.</param>
     public static List<DynamicShortcut> SetDynamicShortcuts(List<DynamicShortcut> shortcuts) {
-        var result = DynamicShortcutList.FromJson(quickActions.CallStatic<string>("setDynamicShortcuts",
+        return DynamicShortcutList.FromJson(quickActions.CallStatic<string>("setDynamicShortcuts",
             new DynamicShortcutList { shortcuts = shortcuts }.ToJson())).shortcuts;
-
-        return result;
     }
 
     public static List<DynamicShortcut> GetDynamicShortcuts() {
-        var result = DynamicShortcutList.FromJson(quickActions.CallStatic<string>("getDynamicShortcuts")).shortcuts;
-
-        return result;
+        return DynamicShortcutList.FromJson(quickActions.CallStatic<string>("getDynamicShortcuts")).shortcuts;
     }
 }
